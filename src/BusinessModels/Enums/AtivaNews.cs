@@ -1,0 +1,3 @@
+namespace BusinessModels.Enums;
+
+public enum AtivaNews { S, N }

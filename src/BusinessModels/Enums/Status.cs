@@ -1,0 +1,3 @@
+namespace BusinessModels.Enums;
+
+public enum Status { Ativo, Inativo, Bloqueado }
