@@ -12,8 +12,10 @@ public class ClientesTests
     static readonly string Cs = Environment.GetEnvironmentVariable("BACKEND_DB")
         ?? throw new InvalidOperationException("BACKEND_DB is not set: run through scripts/with-mariadb");
 
-    static AppDbContext Db() => new(new DbContextOptionsBuilder<AppDbContext>()
-        .UseMySql(Cs, ServerVersion.AutoDetect(Cs)).Options);
+    static readonly DbContextOptions<AppDbContext> Options = new DbContextOptionsBuilder<AppDbContext>()
+        .UseMySql(Cs, ServerVersion.AutoDetect(Cs)).Options;
+
+    static AppDbContext Db() => new(Options);
 
     static List<string> Rows(string sql)
     {
